@@ -1,0 +1,13 @@
+namespace YUIAspNet.Website.Common
+{
+    /// <summary>
+    /// Members every component demo control exposes to its page.
+    /// </summary>
+    internal interface IYUIControl
+    {
+        // Properties
+        string ControlCode { get; }
+
+        string PageTitle { get; }
+    }
+}

@@ -1,0 +1,24 @@
+namespace YUIAspNetDemo.AutoComplete
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using YUIAspNet;
+
+    public class AutoComplete_LocalData : BaseDemoPage
+    {
+        protected YUIAspNet.AutoComplete autoCompleteLocal;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            LocalDataSource source = new LocalDataSource();
+            source.AddColumn("Items");
+            source.AddRow(new object[] { "test" });
+            source.AddRow(new object[] { "test 1" });
+            source.AddRow(new object[] { "test 2" });
+            source.AddRow(new object[] { "test 3" });
+            this.autoCompleteLocal.Source = source;
+        }
+    }
+}

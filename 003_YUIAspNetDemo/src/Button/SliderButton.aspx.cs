@@ -1,0 +1,15 @@
+namespace YUIAspNetDemo.Button
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using YUIAspNet;
+
+    public class SliderButton : BaseDemoPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace YUIAspNetDemo.Button.UserControls
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using System.Web.UI.HtmlControls;
+    using System.Web.UI.WebControls;
+    using YUIAspNet;
+
+    public class SliderButton : UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

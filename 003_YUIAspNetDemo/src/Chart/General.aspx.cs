@@ -1,0 +1,15 @@
+namespace YUIAspNetDemo.Chart
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using YUIAspNet;
+
+    public class General : BaseDemoPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

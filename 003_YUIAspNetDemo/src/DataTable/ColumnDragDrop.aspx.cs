@@ -1,0 +1,30 @@
+namespace YUIAspNetDemo.DataTable
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.UI;
+    using YUIAspNet;
+
+    public class ColumnDragDrop : BaseDemoPage
+    {
+        protected YUIAspNet.DataTable dt;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            LocalDataSource source = new LocalDataSource();
+            source.AddColumn("DatePaid");
+            source.AddColumn("Amount");
+            source.AddColumn("PaidTo");
+            source.AddColumn("Remaining");
+            source.AddRow(new object[] { new DateTime(0x7d0, 1, 1), "250", "payee.one@mail.example", 10000.3 });
+            source.AddRow(new object[] { new DateTime(0x7d0, 2, 1), "500", "payee.two@mail.example", 16000.3 });
+            source.AddRow(new object[] { new DateTime(0x7d0, 3, 1), "600", "payee.three@mail.example", 10800.23254 });
+            source.AddRow(new object[] { new DateTime(0x7d0, 4, 1), "800", "payee.four@mail.example", 10000 });
+            this.dt.Source = source;
+            this.dt.Columns[0].TemplateFormat = new DateFormat { Format = "%m %Y" };
+            this.dt.Columns[1].TemplateFormat = new CurrencyFormat { Prefix = "$", DecimalPlaces = 1 };
+            this.dt.Columns[2].TemplateFormat = new TemplateFormat { Template = "<a href=\"mailto:{0}\">{0}</a>" };
+            this.dt.Columns[3].TemplateFormat = new NumberFormat { DecimalPlaces = 3, ThousandsSeparator = " " };
+        }
+    }
+}

@@ -1,0 +1,52 @@
+namespace YUIAspNetDemo.DataTable
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.UI;
+    using System.Web.UI.WebControls;
+    using YUIAspNet;
+
+    public class UsingExistingGrid : BaseDemoPage
+    {
+        protected YUIAspNet.DataTable dt;
+        protected GridView grid;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Columns.Add("col_1");
+            table.Columns.Add("col_2");
+            table.Columns.Add("col_3");
+            table.Rows.Add(new object[] { "val 11", "val 12", "val 13" });
+            table.Rows.Add(new object[] { "val 21", "val 22", "val 23" });
+            table.Rows.Add(new object[] { "val 31", "val 32", "val 33" });
+            table.Rows.Add(new object[] { "val 41", "val 42", "val 43" });
+            table.Rows.Add(new object[] { "val 51", "val 52", "val 53" });
+            this.grid.DataSource = table;
+            this.grid.DataBind();
+            this.dt.Columns = new System.Collections.Generic.List<DataTableColumn>();
+            this.dt.DraggableColumns = true;
+            System.Collections.Generic.List<DataTableColumn> columns = this.dt.Columns;
+            DataTableColumn item = new DataTableColumn {
+                Key = "col_1",
+                Resizeable = true,
+                Sortable = true
+            };
+            columns.Add(item);
+            System.Collections.Generic.List<DataTableColumn> list2 = this.dt.Columns;
+            DataTableColumn column2 = new DataTableColumn {
+                Key = "col_2",
+                Resizeable = true,
+                Sortable = true
+            };
+            list2.Add(column2);
+            System.Collections.Generic.List<DataTableColumn> list3 = this.dt.Columns;
+            DataTableColumn column3 = new DataTableColumn {
+                Key = "col_3",
+                Resizeable = true,
+                Sortable = true
+            };
+            list3.Add(column3);
+        }
+    }
+}

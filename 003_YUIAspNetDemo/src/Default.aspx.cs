@@ -1,0 +1,20 @@
+namespace YUIAspNetDemo
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using YUIAspNet;
+
+    public class BaseDemoPage : Page
+    {
+    }
+
+    public class Default : BaseDemoPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace YUIAspNetDemo.Dialog
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Web.Configuration;
+    using System.Web.UI;
+    using YUIAspNet;
+
+    public class CustomForm : Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+    }
+}
