@@ -107,6 +107,8 @@ namespace YUIAspNet
             // ContentURL is sent only when set, so the client can tell the difference between "no
             // URL" and an empty value.
             if (ContentURL != null) AddProperty("ContentURL", ContentURL);
+            if (!String.IsNullOrEmpty(OnClientBeforeShow)) AddEvent("OnBeforeShow", OnClientBeforeShow);
+            if (!String.IsNullOrEmpty(OnClientAfterShow)) AddEvent("OnAfterShow", OnClientAfterShow);
         }
 
         private static string GetIconName(DialogIcon icon)

@@ -106,6 +106,7 @@ namespace YUIAspNet
             AddProperty("PreventContextOverlap", PreventContextOverlap);
             AddProperty("ScrollIncrement", ScrollIncrement);
             AddProperty("ShowShadow", ShowShadow);
+            AddProperty("ShowDelay", ShowDelay);
             AddProperty("SubMenuHideDelay", SubMenuHideDelay);
             AddProperty("Effect", Effect);
             AddProperty("LazyLoad", LazyLoad);
@@ -167,7 +168,7 @@ namespace YUIAspNet
                 sb.Insert(0, "[");
                 foreach (var g in item.Groups)
                 {
-                    sb.AppendFormat(",[{0}]", ConvertMenuItems(g.Items));
+                    sb.AppendFormat(",[{0}]", ConvertMenuItems(g.MenuItems));
                 }
                 sb.Append("]");
             }

@@ -10,7 +10,7 @@ namespace YUIAspNetDemo
     public class _Default : System.Web.UI.Page
     {
         protected System.Web.UI.WebControls.Button btnPost;
-        protected ColorPicker cp;
+        protected YUIAspNet.ColorPicker cp;
         protected UpdatePanel pnlUpdate;
         protected System.Web.UI.WebControls.Button btn;
 
@@ -45,7 +45,7 @@ namespace YUIAspNetDemo
         }
         protected void LoadCP()
         {
-            ColorPicker cp = new ColorPicker();
+            YUIAspNet.ColorPicker cp = new YUIAspNet.ColorPicker();
             cp.ID = "picker";
             cp.CssClass = "colorPickerAjax";
             pnlUpdate.ContentTemplateContainer.Controls.Add(cp);

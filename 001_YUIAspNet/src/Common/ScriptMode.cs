@@ -9,5 +9,7 @@ namespace YUIAspNet.Common {
         Debug,
         
         Minimized,
+        
+        Release = Raw,
     }
 }

@@ -63,5 +63,9 @@ namespace YUIAspNet.Common {
         Uploader,
         
         Connection,
+        
+        Layout,
+        
+        Resize,
     }
 }

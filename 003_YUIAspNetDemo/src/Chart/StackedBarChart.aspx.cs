@@ -5,7 +5,7 @@ namespace YUIAspNetDemo.Chart
 {
     public class StackedBarChart : BaseDemoPage
     {
-        protected BarChart chart;
+        protected YUIAspNet.BarChart chart;
 
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -1,5 +1,6 @@
 using System;
 using YUIAspNet;
+using YUIAspNet.Common;
 
 namespace YUIAspNetDemo.Button.UserControls
 {

@@ -25,9 +25,9 @@ namespace YUIAspNetDemo.Button.UserControls
         /// Returns null when cpBtn has no child control with the ID "cp" that is a ColorPicker;
         /// OnColorChange then throws.
         /// </summary>
-        public ColorPicker CurrentColorPicker
+        public YUIAspNet.ColorPicker CurrentColorPicker
         {
-            get { return cpBtn.FindControl("cp") as ColorPicker; }
+            get { return cpBtn.FindControl("cp") as YUIAspNet.ColorPicker; }
         }
     }
 }
