@@ -50,6 +50,11 @@ YUIAspNet.BaseControl.prototype = {
     }
 };
 
+/// A client function given by the server as a function or as its name (or an expression).
+YUIAspNet.getFunction = function(value) {
+    return typeof(value) === "string" ? eval("(" + value + ")") : value;
+};
+
 /// Registers type under name, deriving from baseType (YUIAspNet.BaseControl when omitted).
 YUIAspNet.register = function(type, name, properties, events, baseType) {
     var proto = type.prototype;
