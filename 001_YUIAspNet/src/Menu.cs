@@ -13,6 +13,11 @@ namespace YUIAspNet
     [Serializable, ParseChildren(true), ToolboxItem(false)]
     public class MenuGroup
     {
+        public MenuGroup()
+        {
+            MenuItems = new List<MenuItem>();
+        }
+
         public string Text { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty), Category("Data"), Description("Button options.")]
@@ -37,6 +42,7 @@ namespace YUIAspNet
         {
             MenuType = MenuType.Vertical;
             AutoSubMenuDisplay = true;
+            Items = new List<MenuItem>();
             PreRender += new EventHandler(Menu_PreRender);
         }
         #endregion
@@ -163,14 +169,15 @@ namespace YUIAspNet
             }
             if (item.Groups != null && item.Groups.Count > 0)
             {
-                // Group output is built by inserting at the front of the shared builder, so it
-                // depends on everything already written to it.
-                sb.Insert(0, "[");
+                // Groups make a submenu whose itemdata holds one item array per group; the client
+                // gives the groups their titles.
+                idx++;
+                sb.AppendFormat(",submenu: {{id: 'sub_{0}', titles: {1}, itemdata: [", idx, new YUIJavascriptSerializer().Serialize(item.Groups.ConvertAll(g => g.Text)));
                 foreach (var g in item.Groups)
                 {
-                    sb.AppendFormat(",[{0}]", ConvertMenuItems(g.MenuItems));
+                    sb.AppendFormat("{0}{1}", g == item.Groups[0] ? "" : ",", ConvertMenuItems(g.MenuItems));
                 }
-                sb.Append("]");
+                sb.Append("]}");
             }
             sb.Append("}");
         }

@@ -11,6 +11,8 @@ namespace YUIAspNet
         public MenuItem()
         {
             Enabled = true;
+            Items = new List<MenuItem>();
+            Groups = new List<MenuGroup>();
         }
 
         public string Text { get; set; }

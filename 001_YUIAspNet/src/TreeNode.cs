@@ -12,6 +12,11 @@ namespace YUIAspNet
     [Serializable, ParseChildren(true), ToolboxItem(false)]
     public class TreeNode
     {
+        public TreeNode()
+        {
+            Nodes = new List<TreeNode>();
+        }
+
         public string Text { get; set; }
         public string Tooltip { get; set; }
         public Uri NavigateUrl { get; set; }

@@ -22,6 +22,7 @@ namespace YUIAspNet
         {
             PreRender += new EventHandler(TreeView_PreRender);
             this._treeContainer = new Panel();
+            Nodes = new List<TreeNode>();
         }
 
         protected override void CreateChildControls()
