@@ -87,7 +87,7 @@ namespace YUIAspNetDemo
                                                     UriKind.Relative);
 
                     //Set as selected if equal with url;
-                    if (Request.Url == noderight.NavigateUrl) pagename = noderight.Text;
+                    if (Request.Url.AbsolutePath == noderight.NavigateUrl.OriginalString) pagename = noderight.Text;
 
                     nodesub.Nodes.Add(noderight);
                 }

@@ -16,6 +16,7 @@ public sealed class Site : IAsyncLifetime
     IPlaywright _playwright;
     public IBrowser Browser { get; private set; }
     public string Root { get; private set; }
+    public string Repo { get; private set; }
     public HttpClient Http { get; } = new HttpClient();
 
     public async Task InitializeAsync()
@@ -24,9 +25,9 @@ public sealed class Site : IAsyncLifetime
         listener.Start();
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
-        var repo = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(repo, "scripts", "start.sh"))) repo = Path.GetDirectoryName(repo);
-        _server = Process.Start(new ProcessStartInfo("bash", $"scripts/start.sh {port}") { WorkingDirectory = repo });
+        Repo = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(Repo, "scripts", "start.sh"))) Repo = Path.GetDirectoryName(Repo);
+        _server = Process.Start(new ProcessStartInfo("bash", $"scripts/start.sh {port}") { WorkingDirectory = Repo });
         Root = $"http://127.0.0.1:{port}/livedemo/";
         for (int i = 0; ; i++)
         {
