@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
+using System.Text;
 using System.Web.UI;
 using YUIAspNet.Common;
 
@@ -31,7 +33,7 @@ namespace YUIAspNet
         public ChartAxis YAxis { get; set; }
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<Series> Series { get; set; }
+        public List<Series> Series { get; set; } = new List<Series>();
 
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public TooltipStyle TooltipStyle { get; set; }
@@ -80,17 +82,31 @@ namespace YUIAspNet
             AddProperty("XAxis", XAxis);
             AddProperty("YAxis", YAxis);
             AddProperty("Series", Series);
-            AddProperty("TooltipStyle", TooltipStyle);
-            AddProperty("ChartFont", ChartFont);
-            AddProperty("Border", Border);
-            AddProperty("XAxisStyle", XAxisStyle);
-            AddProperty("YAxisStyle", YAxisStyle);
+            AddProperty("Style", new StringBuilder(StyleScript(new { font = ChartFont, border = Border, dataTip = TooltipStyle, xAxis = XAxisStyle, yAxis = YAxisStyle })), true);
             AddProperty("Width", Width.IsEmpty ? null : Width.ToString());
             AddProperty("Height", Height.IsEmpty ? null : Height.ToString());
             if (!String.IsNullOrEmpty(DataTipFunction))
             {
                 AddEvent("DataTipFunction", DataTipFunction);
             }
+        }
+
+        /// <summary>
+        /// Writes a style as YUI's chart style takes it: camel-case keys, colours as 0xRRGGBB, ticks as
+        /// majorTicks/minorTicks, the tooltip's colour as its background; unset values are left out.
+        /// </summary>
+        static string StyleScript(object value)
+        {
+            var parts = new List<string>();
+            foreach (var p in value.GetType().GetProperties())
+            {
+                object v = p.GetValue(value, null);
+                if (v == null || v.Equals(0) || v.Equals(false) || v.Equals(Color.Empty)) continue;
+                string key = Char.ToLowerInvariant(p.Name[0]) + p.Name.Substring(1) + (p.Name.EndsWith("Tick") ? "s" : "");
+                if (value is TooltipStyle && v is Color) parts.Add("background: {" + YUIJavascriptSerializer.SerializeProperty("color", v) + "}");
+                else parts.Add(v is string || v is int || v is bool || v is Color ? YUIJavascriptSerializer.SerializeProperty(key, v) : key + ": " + StyleScript(v));
+            }
+            return "{" + String.Join(", ", parts) + "}";
         }
 
         protected override void RegisterScriptReferences()
