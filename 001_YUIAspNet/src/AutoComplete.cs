@@ -46,6 +46,12 @@ namespace YUIAspNet
             // Appended with a leading space so any CSS class already set on the container is
             // preserved.
             _autocompleteContainer.CssClass += " yui-ac";
+
+            // Defaults to the server ID so each instance has a key even when none is given.
+            if (String.IsNullOrEmpty(this.AutoCompleteCode))
+            {
+                this.AutoCompleteCode = this.ID;
+            }
         }
 
         void AutoComplete_PreRender(object sender, EventArgs e)
@@ -62,12 +68,6 @@ namespace YUIAspNet
             this._loadingImage.Style.Add("position", "absolute");
             this._loadingImage.Style.Add("right", "0px");
             this._loadingImage.Style.Add("top", "2px");
-
-            // Defaults to the server ID so each instance has a key even when none is given.
-            if (String.IsNullOrEmpty(this.AutoCompleteCode))
-            {
-                this.AutoCompleteCode = this.ID;
-            }
         }
 
         protected override void RegisterStyleSheets()
