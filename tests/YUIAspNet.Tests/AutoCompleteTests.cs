@@ -68,7 +68,7 @@ public class AutoCompleteTests(Site site)
     [Fact]
     public async Task AutoCompleteWithoutSourceFails()
     {
-        var bin = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../003_YUIAspNetDemo/src/bin"));
+        var bin = Path.Combine(site.Repo, "003_YUIAspNetDemo/src/bin");
         var mono = Process.Start(new ProcessStartInfo("csharp", "-r:System.Web -r:System.Web.Extensions -r:YUIAspNet.dll -e \"new YUIAspNet.AutoComplete { ID = \\\"a\\\" }.GetScriptDescriptors().ToList();\"")
         { WorkingDirectory = bin, RedirectStandardOutput = true, RedirectStandardError = true });
         var output = await mono.StandardOutput.ReadToEndAsync() + await mono.StandardError.ReadToEndAsync();
