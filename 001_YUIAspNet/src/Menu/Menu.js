@@ -1,6 +1,5 @@
-/// Client side of YUIAspNet.Menu: a YUI MenuBar (horizontal), a static Menu (vertical), a Menu shown
-/// and hidden by the ToggleElementID element (dynamic) or a ContextMenu on it (context). Items run
-/// OnClientClick and, with AutoPostback, post back their value; a submenu with titles holds groups.
+/// Client side of YUIAspNet.Menu: a YUI MenuBar (horizontal), static Menu (vertical), Menu toggled by
+/// the ToggleElementID element (dynamic) or ContextMenu on it (context).
 YUIAspNet.Menu = function(element) {
     YUIAspNet.Menu.initializeBase(this, [element]);
 };
@@ -28,7 +27,7 @@ YUIAspNet.Menu.prototype = {
         return menu;
     },
 
-    /// Hooks the item clicks in, disables the items of a disabled menu, makes grouped submenus.
+    /// Hooks item clicks in, disables the items of a disabled menu, titles grouped submenus.
     prepare: function(items) {
         for (var i = 0; i < items.length; i++) {
             var item = items[i], sub = item.submenu;

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" MasterPageFile="~/YUIAspNetMaster.master" Inherits="YUIAspNetDemo.TreeView.General" Title="General" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h2>TreeView</h2>
-    <p>The server renders the tree as nested lists (CreateMarkup). A click on a node without link posts back (AutoPostback) and the tree opens again at it.</p>
+    <p>Rendered as nested lists by the server; a click on a node posts back and the tree opens again at it.</p>
     <YUIAspNet:TreeView ID="tree" runat="server" CreateMarkup="true" AutoPostback="true">
         <Nodes>
             <YUIAspNet:TreeNode Text="Fruits">
