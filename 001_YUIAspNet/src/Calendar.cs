@@ -29,9 +29,9 @@ namespace YUIAspNet
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Registered during Load, so the posted dates are read after the page's Load and the
-            // user's pick wins over the page's default.
-            if (Page != null) Page.RegisterRequiresPostBack(this);
+            // Read again during Load, after the page's Page_Load (the reading before Load is
+            // overwritten by it), so the user's pick wins over the page's default.
+            if (Page != null) LoadPostData(UniqueID, Page.Request.Form);
         }
 
         protected override void RenderContents(HtmlTextWriter writer)
