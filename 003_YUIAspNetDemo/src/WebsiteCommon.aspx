@@ -22,8 +22,8 @@
         </ul>
         <h2>BaseYUIControl</h2>
         <% var control = new BaseYUIControl("Calendar"); %>
-        <p id="code">ControlCode: <%= control.ControlCode %></p>
-        <p id="title">PageTitle: <%= control.PageTitle %></p>
+        <p>ControlCode: <%= control.ControlCode %></p>
+        <p>PageTitle: <%= control.PageTitle %></p>
         <h2>FileWriter</h2>
         <asp:TextBox ID="txtMessage" runat="server" Text="Hello" />
         <asp:Button ID="btnWrite" runat="server" Text="Write to ~/rw/error.txt" OnClick="Write" />
