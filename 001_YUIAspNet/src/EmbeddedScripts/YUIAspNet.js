@@ -1,11 +1,11 @@
 /// Client base of the YUIAspNet controls: each control's class derives from YUIAspNet.BaseControl
 /// and is declared with YUIAspNet.register, which gives every property the server sends its
-/// get_/set_ accessors and every event its add_/remove_ methods, as $create asks.
+/// get_/set_ accessors and every event its add_/remove_ methods, as $create asks. The server
+/// leaves out false values, so a missing property (AutoInitialize too) is false.
 Type.registerNamespace("YUIAspNet");
 
 YUIAspNet.BaseControl = function(element) {
     YUIAspNet.BaseControl.initializeBase(this, [element]);
-    this.AutoInitialize = true;
 };
 
 YUIAspNet.BaseControl.prototype = {
