@@ -42,6 +42,7 @@ namespace YUIAspNet
             : base("div")
         {
             Paginator = new Paginator();
+            Columns = new List<DataTableColumn>();
         }
 
         /// <summary>
