@@ -46,6 +46,7 @@ namespace YUIAspNet
             ControlKey = "Dialog";
             Closeable = true;
             Centered = true;
+            DialogButtonList = new List<DialogButton>();
         }
         #endregion
 
@@ -98,7 +99,7 @@ namespace YUIAspNet
             AddProperty("HeaderContentID", _pnlHeaderContent.ClientID);
             AddProperty("ConstrainToViewport", ConstrainToViewport);
             // Icon is emitted as raw script so the client sees the widget constant rather than a
-            // string. The None/default case gives empty text.
+            // string. The None/default case gives null.
             AddProperty("Icon", new StringBuilder(GetIconName(Icon)), true);
             AddProperty("Modal", Modal);
             AddProperty("Effect", Effect);
@@ -128,7 +129,7 @@ namespace YUIAspNet
                 case DialogIcon.Warning:
                     return "YAHOO.widget.SimpleDialog.ICON_WARN";
                 default:
-                    return "";
+                    return "null";
             }
         }
 
