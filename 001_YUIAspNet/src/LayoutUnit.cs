@@ -81,6 +81,10 @@ namespace YUIAspNet
 
         void LayoutUnit_Init(object sender, System.EventArgs e)
         {
+            // Mono's page parser cannot choose between these int Width/Height and WebControl's
+            // Unit ones, and keeps the markup values as attributes.
+            if (Attributes["Width"] != null) Width = int.Parse(Attributes["Width"]);
+            if (Attributes["Height"] != null) Height = int.Parse(Attributes["Height"]);
             this.EnsureChildControls();
         }
 
