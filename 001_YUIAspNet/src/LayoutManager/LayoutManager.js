@@ -15,6 +15,8 @@ YUIAspNet.LayoutManager.prototype = {
             // The server sends 0 for a size it was not given: YUI keeps its own default then.
             for (var key in u) if (u[key] === 0) delete u[key];
             u.animate = !!u.animate;
+            // Scroll comes only when true; its default null leaves the body's overflow visible.
+            u.scroll = u.scroll || null;
             if (u.header) u.header = $get(u.header).innerHTML;
         }
         if (unit) {
