@@ -8,16 +8,12 @@ YUIAspNet.Dialog.prototype = {
     widget: "Dialog",
 
     createControl: function() {
+        // The panels come as body, header, footer; the footer's id is not sent.
         var element = this.get_element(), box = document.createElement("div"), footer = element.children[2];
         var body = $get(this.BodyContentID), effect = this.Effect, buttons = this.DialogButtonList || [];
         this.addPart(box, $get(this.HeaderContentID), "hd");
         this.addPart(box, body, "bd", true);
         this.addPart(box, footer, "ft", buttons.length);
-        if (this.ContentURL) {
-            var frame = document.createElement("iframe");
-            frame.src = this.ContentURL;
-            body.appendChild(frame);
-        }
         box.id = element.id + "_dialog";
         element.appendChild(box);
         element.style.display = "";
@@ -31,6 +27,12 @@ YUIAspNet.Dialog.prototype = {
         dialog.beforeShowEvent.subscribe(function() { return this.raise("OnBeforeShow") !== false; }, this, true);
         dialog.showEvent.subscribe(function() { this.raise("OnAfterShow"); }, this, true);
         dialog.render();
+        // Added once the dialog is in place: an iframe moved in the page loads again.
+        if (this.ContentURL) {
+            var frame = document.createElement("iframe");
+            frame.src = this.ContentURL;
+            body.appendChild(frame);
+        }
         if (this.Visible) dialog.show();
         return dialog;
     },

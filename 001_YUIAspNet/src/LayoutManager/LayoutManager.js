@@ -23,7 +23,8 @@ YUIAspNet.LayoutManager.prototype = {
             config.parent = unit.get("parent");
             element = unit.body;
         } else if (this.FullPage) {
-            document.body.className += element.className;
+            // The units move to the body: the skin class goes with them.
+            document.body.className += " " + element.className;
             element = document.body;
         } else {
             element = element.appendChild(document.createElement("div"));
