@@ -29,6 +29,7 @@ namespace YUIAspNet
         public Button()
         {
             AutoPostback = true;
+            SplitButtonOptions = new List<MenuButtonItem>();
             ControlKey = "Button";
             PreRender += new EventHandler(Button_PreRender);
         }
