@@ -41,6 +41,12 @@ namespace YUIAspNet
         protected override void RegisterStyleSheets()
         {
             RegisterEmbeddedStylesheet("ColorPicker", "colorpicker.css");
+            // A partial postback leaves the head as it is: a picker it adds links its stylesheet by script.
+            if (ScriptManager.GetCurrent(Page).IsInAsyncPostBack)
+            {
+                var url = Page.ClientScript.GetWebResourceUrl(GetType(), "YUIAspNet.EmbeddedSkins." + ThemeName + ".ColorPicker.colorpicker.css");
+                ScriptManager.RegisterClientScriptBlock(this, GetType(), "css", "if (!$get('pickerCss')) { var l = document.createElement('link'); l.id = 'pickerCss'; l.rel = 'stylesheet'; l.href = '" + url + "'; document.getElementsByTagName('head')[0].appendChild(l); }", true);
+            }
         }
 
         protected override void RegisterClientInitialization()

@@ -66,9 +66,12 @@ namespace YUIAspNetDemo
         {
             if (!IsCPLoaded)
             {
-                // Only loading adds the control now; unloading relies on the next request's OnInit
-                // skipping LoadCP.
                 LoadCP();
+            }
+            else
+            {
+                // OnInit of this request has loaded it again.
+                pnlUpdate.ContentTemplateContainer.Controls.Remove(pnlUpdate.ContentTemplateContainer.FindControl("picker"));
             }
             IsCPLoaded = !IsCPLoaded;
         }

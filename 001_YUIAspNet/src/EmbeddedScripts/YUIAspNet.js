@@ -69,6 +69,11 @@ YUIAspNet.register = function(type, name, properties, events, baseType) {
     type.registerClass(name, baseType || YUIAspNet.BaseControl);
 };
 
+/// MicrosoftAjax takes Chromium for Safari and ends a script loaded in a partial postback both at its
+/// notifyScriptLoaded and at its load event (and the server appends a second notifyScriptLoaded to
+/// ours): count one notification and let the load event end it.
+Sys._ScriptLoader.prototype.notifyScriptLoaded = function() { if (this._loading && this._currentTask) this._currentTask._notified = 1; };
+
 YUIAspNet.register(YUIAspNet.BaseControl, "YUIAspNet.BaseControl", ["AutoInitialize"], ["onBeforeInitialization", "onAfterInitialization"], Sys.UI.Control);
 
 if (typeof(Sys) !== "undefined") Sys.Application.notifyScriptLoaded();
