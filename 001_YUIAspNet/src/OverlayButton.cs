@@ -30,6 +30,12 @@ namespace YUIAspNet
             base.CreateChildControls();
         }
 
+        protected override void RegisterStyleSheets()
+        {
+            base.RegisterStyleSheets();
+            RegisterEmbeddedStylesheet("Dialog", "container-core.css");
+        }
+
         protected override void RegisterClientInitialization()
         {
             base.RegisterClientInitialization();

@@ -17,7 +17,7 @@ YUIAspNet.Button.prototype = {
         };
         if (this.NavigateUrl) config.href = this.NavigateUrl;
         if (this.Target) config.target = this.Target;
-        if (this.Overlay) YAHOO.util.Dom.setStyle(config.menu = this.Overlay, "position", "absolute");
+        if (this.Overlay) config.menu = this.Overlay;
         else if (/menu|split/.test(type)) config.menu = this.menuItems(this.Items || []);
         var button = new YAHOO.widget.Button(config);
         button.on("click", this.onClick, this, true);
