@@ -36,14 +36,7 @@ namespace YUIAspNet
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_value");
-            writer.RenderBeginTag(HtmlTextWriterTag.Input);
-            writer.RenderEndTag();
-            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_container");
-            writer.RenderBeginTag(HtmlTextWriterTag.Div);
-            writer.RenderEndTag();
+            writer.Write("<input type=\"hidden\" name=\"{0}\" id=\"{1}_value\" /><div id=\"{1}_container\"></div>", UniqueID, ClientID);
         }
 
         protected override void RegisterStyleSheets()

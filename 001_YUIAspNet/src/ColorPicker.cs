@@ -30,12 +30,7 @@ namespace YUIAspNet
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_value");
-            writer.AddAttribute(HtmlTextWriterAttribute.Value, Hex);
-            writer.RenderBeginTag(HtmlTextWriterTag.Input);
-            writer.RenderEndTag();
+            writer.Write("<input type=\"hidden\" name=\"{0}\" id=\"{1}_value\" value=\"{2}\" />", UniqueID, ClientID, Hex);
         }
 
         protected override void RegisterStyleSheets()

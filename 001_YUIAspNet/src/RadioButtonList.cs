@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Web;
 using System.Web.UI;
 using YUIAspNet.Common;
 
@@ -58,12 +59,7 @@ namespace YUIAspNet
 
         protected override void RenderContents(HtmlTextWriter writer)
         {
-            writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
-            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
-            writer.AddAttribute(HtmlTextWriterAttribute.Id, ClientID + "_value");
-            writer.AddAttribute(HtmlTextWriterAttribute.Value, SelectedValue ?? "");
-            writer.RenderBeginTag(HtmlTextWriterTag.Input);
-            writer.RenderEndTag();
+            writer.Write("<input type=\"hidden\" name=\"{0}\" id=\"{1}_value\" value=\"{2}\" />", UniqueID, ClientID, HttpUtility.HtmlAttributeEncode(SelectedValue));
         }
 
         protected override void RegisterStyleSheets()
