@@ -92,6 +92,7 @@ public class DataTableTests(Site site)
         var asked = new List<string>();
         page.Request += (_, r) => asked.Add(r.Url);
         await page.ClickAsync(".yui-dt th >> text=name");
+        await page.WaitForSelectorAsync(".yui-dt th.yui-dt-asc");
         await page.ClickAsync(".yui-pg-container >> nth=0 >> text=3");
         await page.WaitForSelectorAsync(".yui-dt-data td >> text=name 20");
         Assert.Contains(asked, u => u.EndsWith("DummyDataTableHandler.asmx?sort=name&dir=asc&startIndex=20&results=10"));

@@ -55,7 +55,7 @@ public sealed class Site : IAsyncLifetime
         var errors = new List<string>();
         page.PageError += (_, e) => errors.Add(e);
         page.Console += (_, m) => { if (m.Type == "error") errors.Add(m.Text); };
-        await page.GotoAsync(Root + path, new() { WaitUntil = WaitUntilState.NetworkIdle });
+        await page.GotoAsync(Root + path, new() { WaitUntil = WaitUntilState.NetworkIdle, Timeout = 120000 });
         return (page, errors);
     }
 
