@@ -11,7 +11,6 @@ namespace YUIAspNet
         }
 
         public string Type { get; private set; }
-        public string Title { get; set; }
         public bool SnapToUnits { get; set; }
     }
 

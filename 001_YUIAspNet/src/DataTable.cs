@@ -10,7 +10,6 @@ namespace YUIAspNet
     public class DataTableColumn
     {
         public string Key { get; set; }
-        public string Label { get; set; }
         public bool Resizeable { get; set; }
         public bool Sortable { get; set; }
         public IDataTableFormat TemplateFormat { get; set; }
@@ -91,7 +90,7 @@ namespace YUIAspNet
             {
                 foreach (var c in Columns)
                 {
-                    columns.Add(new { key = c.Key, label = c.Label, sortable = c.Sortable, resizeable = c.Resizeable, formatType = c.TemplateFormat == null ? null : c.TemplateFormat.GetType().Name, format = c.TemplateFormat });
+                    columns.Add(new { key = c.Key, sortable = c.Sortable, resizeable = c.Resizeable, formatType = c.TemplateFormat == null ? null : c.TemplateFormat.GetType().Name, format = c.TemplateFormat });
                 }
             }
             AddProperty("Columns", columns);

@@ -15,9 +15,6 @@ namespace YUIAspNet
     {
         public string Text { get; set; }
         public string TargetControls { get; set; }
-        public int ShowDelay { get; set; }
-        public int HideDelay { get; set; }
-        public int AutoDismissDelay { get; set; }
 
         protected override void RegisterStyleSheets()
         {
@@ -37,9 +34,6 @@ namespace YUIAspNet
             }
             AddProperty("Text", Text);
             AddProperty("Targets", targets);
-            AddProperty("ShowDelay", ShowDelay);
-            AddProperty("HideDelay", HideDelay);
-            AddProperty("AutoDismissDelay", AutoDismissDelay);
             AddProperty("ClassName", CssClass);
         }
 

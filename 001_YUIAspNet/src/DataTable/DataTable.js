@@ -8,7 +8,7 @@ YUIAspNet.DataTable.prototype = {
     createControl: function() {
         var U = YAHOO.util, source = this.Source || {}, columns = [], fields = [], pager = this.Paginator, ds;
         Array.forEach(this.Columns || [], function(c) {
-            var column = { key: c.key, label: c.label, sortable: c.sortable, resizeable: c.resizeable }, formatter = this.formatter(c.formatType, c.format);
+            var column = { key: c.key, sortable: c.sortable, resizeable: c.resizeable }, formatter = this.formatter(c.formatType, c.format);
             if (formatter) column.formatter = formatter;
             columns.push(column);
             fields.push(c.key);

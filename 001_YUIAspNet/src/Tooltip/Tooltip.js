@@ -8,15 +8,12 @@ YUIAspNet.Tooltip.prototype = {
     createControl: function() {
         var config = { context: this.Targets || [], container: this.get_element() };
         if (this.Text) config.text = this.Text;
-        if (this.ShowDelay) config.showdelay = this.ShowDelay;
-        if (this.HideDelay) config.hidedelay = this.HideDelay;
-        if (this.AutoDismissDelay) config.autodismissdelay = this.AutoDismissDelay;
         var tooltip = new YAHOO.widget.Tooltip(this.get_element().id + "_tooltip", config);
         if (this.ClassName) YAHOO.util.Dom.addClass(tooltip.element, this.ClassName);
         return tooltip;
     }
 };
 
-YUIAspNet.register(YUIAspNet.Tooltip, "YUIAspNet.Tooltip", ["Text", "Targets", "ShowDelay", "HideDelay", "AutoDismissDelay", "ClassName"]);
+YUIAspNet.register(YUIAspNet.Tooltip, "YUIAspNet.Tooltip", ["Text", "Targets", "ClassName"]);
 
 if (typeof(Sys) !== "undefined") Sys.Application.notifyScriptLoaded();
