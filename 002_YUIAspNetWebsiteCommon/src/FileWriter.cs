@@ -30,9 +30,7 @@ namespace YUIAspNet.Website.Common
         {
             try
             {
-                // OpenWrite writes from the start of the existing file, so a shorter message
-                // leaves the tail of an older one.
-                using (StreamWriter writer = new StreamWriter(File.OpenWrite(HttpContext.Current.Server.MapPath("~/rw/error.txt"))))
+                using (StreamWriter writer = new StreamWriter(File.Create(HttpContext.Current.Server.MapPath("~/rw/error.txt"))))
                 {
                     writer.Write(message);
                     writer.Flush();

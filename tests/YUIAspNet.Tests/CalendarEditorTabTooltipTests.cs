@@ -105,6 +105,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     public async Task P2_K1_ScriptTooltipAndLogger()
     {
         var (page, errors) = await site.OpenAsync("Tooltip/ClientSide.aspx");
+        Assert.Equal(1, await page.Locator(".yui-log-bd >> text=Tooltip set up by script").CountAsync());
         var x = (await page.Locator(".yui-log-hd").BoundingBoxAsync())!.X;
         await page.DragAndDropAsync(".yui-log-hd", "h2");
         Assert.NotEqual(x, (await page.Locator(".yui-log-hd").BoundingBoxAsync())!.X);
@@ -145,10 +146,13 @@ public class CalendarEditorTabTooltipTests(Site site)
         Assert.Equal(new[] { "Download Calendar as part of YUIAsp.Net controls", "Documentation", "Live demo", "Details" }, await Texts(page, "li a"));
         Assert.Equal("free-aspnet-controls/docs/Calendar/default.aspx", await page.GetAttributeAsync("text=Documentation", "href"));
         Assert.Equal(new[] { "ControlCode: calendar", "PageTitle: YUIAsp.Net Controls : Calendar" }, await Texts(page, "p"));
-        var message = "Written at " + DateTime.Now.Ticks;
+        var message = "Written at " + DateTime.Now.Ticks + ", longer than the note after it";
         await page.FillAsync("#txtMessage", message);
         await PostBack(page, "#btnWrite");
-        Assert.StartsWith("Example\n\n" + message, await page.InnerTextAsync("pre"));
+        Assert.Equal("Example\n\n" + message, await page.InnerTextAsync("pre"));
+        await page.FillAsync("#txtMessage", "Short note");
+        await PostBack(page, "#btnWrite");
+        Assert.Equal("Example\n\nShort note", await page.InnerTextAsync("pre"));
         Assert.Empty(errors);
     }
 }

@@ -13,5 +13,5 @@
         }
     </script>
     <YUIAspNet:Tooltip ID="ttip" runat="server" OnClientBeforeInitialization="setUpTooltip" OnClientAfterInitialization="logTooltip" />
-    <YUIAspNet:Logger ID="l" runat="server" />
+    <YUIAspNet:Logger ID="l" runat="server" MinDisplayMessageCount="500" />
 </asp:Content>
