@@ -79,6 +79,7 @@ public class DataTableTests(Site site)
     {
         var (page, errors) = await site.OpenAsync("DataTable/Paging.aspx");
         Assert.Contains("Records: 1 - 5 of 40", await page.InnerTextAsync("#pagStatic"));
+        Assert.Equal("6px", await page.EvalOnSelectorAsync<string>("#pagStatic .yui-pg-page", "e => getComputedStyle(e).paddingLeft"));
         await page.ClickAsync("#pagStatic >> text=next");
         await page.WaitForSelectorAsync(".yui-dt-data td >> text=name 5");
         Assert.Equal(5, (await Rows(page)).Length);
@@ -115,6 +116,7 @@ public class DataTableTests(Site site)
     public async Task PaginatorShowsInThePagesElement()
     {
         var (page, errors) = await site.OpenAsync("DataTable/UseExistingPaginator.aspx");
+        Assert.Equal("6px", await page.EvalOnSelectorAsync<string>("#pager .yui-pg-page", "e => getComputedStyle(e).paddingLeft"));
         await page.ClickAsync("#pager >> text=next");
         Assert.Equal(new[] { "cherry red", "grape green" }, await Rows(page));
         Assert.Empty(errors);

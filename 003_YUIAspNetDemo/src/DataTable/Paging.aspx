@@ -2,5 +2,5 @@
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h2>Paging</h2>
     <YUIAspNet:DataTable ID="dtStatic" runat="server" />
-    <div id="pagStatic"></div>
+    <div class="yui-skin-sam"><div id="pagStatic"></div></div>
 </asp:Content>

@@ -9,5 +9,5 @@
         <Columns><YUIAspNet:DataTableColumn Key="Fruit" /><YUIAspNet:DataTableColumn Key="Colour" /></Columns>
         <Paginator RowsPerPage="2" Containers="pager" />
     </YUIAspNet:DataTable>
-    <p>Pages: <span id="pager"></span></p>
+    <p class="yui-skin-sam">Pages: <span id="pager"></span></p>
 </asp:Content>
