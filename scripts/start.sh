@@ -26,6 +26,7 @@ http {
     listen 127.0.0.1:$port;
     root $var/www;
     index Default.aspx default.aspx;
+    location = / { return 302 /livedemo/; }
     location = /livedemo { return 302 /livedemo/; }
     location = /favicon.ico { return 204; }
     rewrite ^/livedemo/default\.aspx$ /livedemo/Default.aspx;

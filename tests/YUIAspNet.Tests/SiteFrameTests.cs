@@ -38,6 +38,9 @@ public class SiteFrameTests(Site site)
         Assert.Equal("General", await page.InnerTextAsync(".breadcrumb li:last-child span"));
         await page.ClickAsync(".breadcrumb a[title='TreeView']");
         Assert.Equal("Home » YUIAsp.Net Controls Demo » TreeView", Crumbs(await page.InnerTextAsync(".breadcrumb")));
+        await page.ClickAsync(".breadcrumb a[title='Home']");
+        await page.WaitForURLAsync(site.Root);
+        Assert.Equal("YUIAsp.Net Controls Demo", await page.TitleAsync());
         Assert.Empty(errors);
     }
 
