@@ -22,6 +22,8 @@ namespace YUIAspNet
 			var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), (this.Component as Control).ClientID);
 			path += ".png";
 			image.Save(path, ImageFormat.Png);
+			image.Dispose();
+			stream.Dispose();
 
 			return string.Format(System.Globalization.CultureInfo.InvariantCulture, "<img src='{0}' />", path);
 		}

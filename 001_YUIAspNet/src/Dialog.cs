@@ -68,7 +68,7 @@ namespace YUIAspNet
             Controls.Add(_pnlBodyContent);
             _pnlHeaderContent.ID = "headerContent";
             Controls.Add(_pnlHeaderContent);
-            _pnlHeaderContent.ID = "footerContent";
+            _pnlFooterContent.ID = "footerContent";
             Controls.Add(_pnlFooterContent);
             // A template is added after any Text, Header or Footer literal, so both can render.
             if (TextTemplate != null) TextTemplate.InstantiateIn(_pnlBodyContent);
@@ -144,9 +144,9 @@ namespace YUIAspNet
             {
                 foreach (var item in dialogButtonList)
                 {
-                    // Text is wrapped in single quotes without escaping, and Handler is written as
-                    // raw script, so it must name or define a function.
-                    sb.AppendFormat("{0}{{text: '{1}', handler: {2}", (sb.Length > 1) ? "," : "", item.Text, item.Handler);
+                    // Text is written as an escaped string, and Handler as raw script, so it must
+                    // name or define a function.
+                    sb.AppendFormat("{0}{{{1}, handler: {2}", (sb.Length > 1) ? "," : "", YUIJavascriptSerializer.SerializeProperty("text", item.Text), item.Handler);
                     if (item.IsDefault)
                         sb.Append(", isDefault: true");
                     sb.Append("}");

@@ -163,16 +163,16 @@ namespace YUIAspNet
             if (item.Items != null && item.Items.Count > 0)
             {
                 idx++;
-                // Each submenu gets id 'sub_N' from the running counter, so nested menus in one
-                // render get distinct ids.
-                sb.AppendFormat(",submenu: {{id: 'sub_{0}', itemdata: {1}}}", idx, ConvertMenuItems(item.Items));
+                // Each submenu gets id '<ClientID>_sub_N' from the running counter, so nested menus
+                // in one render, and the menus of one page, get distinct ids.
+                sb.AppendFormat(",submenu: {{id: '{0}_sub_{1}', itemdata: {2}}}", ClientID, idx, ConvertMenuItems(item.Items));
             }
             if (item.Groups != null && item.Groups.Count > 0)
             {
                 // Groups make a submenu whose itemdata holds one item array per group; the client
                 // gives the groups their titles.
                 idx++;
-                sb.AppendFormat(",submenu: {{id: 'sub_{0}', titles: {1}, itemdata: [", idx, new YUIJavascriptSerializer().Serialize(item.Groups.ConvertAll(g => g.Text)));
+                sb.AppendFormat(",submenu: {{id: '{0}_sub_{1}', titles: {2}, itemdata: [", ClientID, idx, new YUIJavascriptSerializer().Serialize(item.Groups.ConvertAll(g => g.Text)));
                 foreach (var g in item.Groups)
                 {
                     sb.AppendFormat("{0}{1}", g == item.Groups[0] ? "" : ",", ConvertMenuItems(g.MenuItems));

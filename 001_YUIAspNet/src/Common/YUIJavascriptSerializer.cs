@@ -54,7 +54,7 @@ namespace YUIAspNet.Common
 
             // Matches one "key":null or "key":false pair with its surrounding commas, so empty
             // settings vanish from the output.
-            Regex regex = new Regex(@",?"".[^""]+?"":(null|false),?");
+            Regex regex = new Regex(@",?""[^""]+?"":(null|false),?");
             Match match = null;
             // Loops until no match remains, rebuilding the string each pass.
             do
@@ -131,9 +131,9 @@ namespace YUIAspNet.Common
 
         private static object EscapeString(string value)
         {
-            // Quotes become unicode escapes so the value cannot close a single or double quoted
-            // literal.
-            return value.Replace("\"", @"\u0022").Replace("'", @"\u0027").Replace(Environment.NewLine, @"\n");
+            // Backslashes are doubled first, and quotes become unicode escapes so the value cannot
+            // close a single or double quoted literal; line breaks become escapes.
+            return value.Replace(@"\", @"\\").Replace("\"", @"\u0022").Replace("'", @"\u0027").Replace(Environment.NewLine, @"\n").Replace("\r", @"\r").Replace("\n", @"\n");
         }
     }
 }
