@@ -16,10 +16,10 @@ namespace YUIAspNet.Website.Common
         private List<KeyValuePair<string, string>> trailList = new List<KeyValuePair<string, string>>();
 
         // Methods
-        public void AddTrail(string url, string text)
+        public void AddTrail(string text, string url)
         {
             // Key holds the display text and Value the link target, as RenderTrail reads them.
-            this.trailList.Add(new KeyValuePair<string, string>(url, text));
+            this.trailList.Add(new KeyValuePair<string, string>(text, url));
         }
 
         public void RenderTrail()
