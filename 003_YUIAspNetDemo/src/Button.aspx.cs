@@ -23,14 +23,14 @@ namespace YUIAspNetDemo
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            btnCallback.Click += new EventHandler(btn_Click);
-            btnPostback.Click += new EventHandler(btnPostback_Click);
+            btnCallback.Click += new EventHandler<ButtonEventArgs>(btn_Click);
+            btnPostback.Click += new EventHandler<ButtonEventArgs>(btnPostback_Click);
         }
 
         /// <summary>
         /// A full postback, so this label refreshes with the whole page.
         /// </summary>
-        private void btnPostback_Click(object sender, EventArgs e)
+        private void btnPostback_Click(object sender, ButtonEventArgs e)
         {
             lblTimePB.Text = DateTime.Now.ToLongTimeString();
         }
@@ -38,7 +38,7 @@ namespace YUIAspNetDemo
         /// <summary>
         /// Wired to btnCallback; lblTime sits in pnl, so only that panel's time changes.
         /// </summary>
-        private void btn_Click(object sender, EventArgs e)
+        private void btn_Click(object sender, ButtonEventArgs e)
         {
             lblTime.Text = DateTime.Now.ToLongTimeString();
         }

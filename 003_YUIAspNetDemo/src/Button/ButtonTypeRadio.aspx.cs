@@ -32,8 +32,8 @@ namespace YUIAspNetDemo.Button
             // Food is read by SelectedValue and drink by SelectedItem.Text.
             lblState.Text += "We eat: " + rblFood.SelectedValue;
             lblState.Text += "<br />";
-            // SelectedItem is dereferenced, so this throws if no drink is selected.
-            lblState.Text += "We drink: " + rblDrink.SelectedItem.Text;
+            // With no drink selected, nothing follows the label, as for food.
+            lblState.Text += "We drink: " + (rblDrink.SelectedItem != null ? rblDrink.SelectedItem.Text : null);
         }
     }
 }
