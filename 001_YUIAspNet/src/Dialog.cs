@@ -177,13 +177,13 @@ namespace YUIAspNet
         /// Get returns the text only when the first body child is a literal. Set replaces all body
         /// children with one literal.
         /// </summary>
-        public string Text { get { if (_pnlBodyContent.Controls.Count > 0 && _pnlBodyContent.Controls[0] is LiteralControl) return (_pnlBodyContent.Controls[0] as LiteralControl).Text; return default(string); } set { _pnlBodyContent.Controls.Clear(); _pnlBodyContent.Controls.Add(new LiteralControl(value)); } }
+        public string Text { get { if (_pnlBodyContent.Controls.Count > 0 && _pnlBodyContent.Controls[0] is LiteralControl) return (_pnlBodyContent.Controls[0] as LiteralControl).Text; return null; } set { _pnlBodyContent.Controls.Clear(); _pnlBodyContent.Controls.Add(new LiteralControl(value)); } }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ITemplate TextTemplate { get; set; }
 
-        public string Header { get { if (_pnlHeaderContent.Controls.Count > 0 && _pnlHeaderContent.Controls[0] is LiteralControl) return (_pnlHeaderContent.Controls[0] as LiteralControl).Text; return default(string); } set { _pnlHeaderContent.Controls.Clear(); _pnlHeaderContent.Controls.Add(new LiteralControl(value)); } }
+        public string Header { get { if (_pnlHeaderContent.Controls.Count > 0 && _pnlHeaderContent.Controls[0] is LiteralControl) return (_pnlHeaderContent.Controls[0] as LiteralControl).Text; return null; } set { _pnlHeaderContent.Controls.Clear(); _pnlHeaderContent.Controls.Add(new LiteralControl(value)); } }
 
-        public string Footer { get { if (_pnlFooterContent.Controls.Count > 0 && _pnlFooterContent.Controls[0] is LiteralControl) return (_pnlFooterContent.Controls[0] as LiteralControl).Text; return default(string); } set { _pnlFooterContent.Controls.Clear(); _pnlFooterContent.Controls.Add(new LiteralControl(value)); } }
+        public string Footer { get { if (_pnlFooterContent.Controls.Count > 0 && _pnlFooterContent.Controls[0] is LiteralControl) return (_pnlFooterContent.Controls[0] as LiteralControl).Text; return null; } set { _pnlFooterContent.Controls.Clear(); _pnlFooterContent.Controls.Add(new LiteralControl(value)); } }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ITemplate HeaderTemplate { get; set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]

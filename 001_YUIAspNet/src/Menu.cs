@@ -97,10 +97,9 @@ namespace YUIAspNet
             // A null Items list is replaced with an empty one, so the client always receives an
             // array, "[]" when there are no items.
             if (Items == null) Items = new List<MenuItem>();
-            var id = ConvertMenuItems(Items);
             // The true flag passes the built array text through as script rather than as a quoted
             // string.
-            AddProperty("Items", id, true);
+            AddProperty("Items", ConvertMenuItems(Items), true);
             AddProperty("AutoSubMenuDisplay", AutoSubMenuDisplay);
             AddProperty("ClickToHide", ClickToHide);
             AddProperty("ConstrainToViewport", ConstrainToViewport);
@@ -241,8 +240,8 @@ namespace YUIAspNet
                 // The posted argument is looked up by Value first and then by Text. That matches
                 // the client value, which falls back to Text. The item can still be null if
                 // neither matches.
-                var item = FindItemByValue(Page.Request.Form["__EVENTARGUMENT"] as string, Items);
-                if (item == null) item = FindItemByText(Page.Request.Form["__EVENTARGUMENT"] as string, Items);
+                var item = FindItemByValue(Page.Request.Form["__EVENTARGUMENT"], Items);
+                if (item == null) item = FindItemByText(Page.Request.Form["__EVENTARGUMENT"], Items);
                 Click(this, new MenuClickEventArgs(item));
             }
         }

@@ -196,10 +196,9 @@ namespace YUIAspNet.Common
             ClientReferences.Add(reference);
         }
 
-        internal ScriptReference GetScriptRerefenceFromScriptType(YUIScriptName yuiScriptName)
+        internal ScriptReference GetScriptReferenceFromScriptType(YUIScriptName yuiScriptName)
         {
-            var scriptDescriptor = new YUILibraryItem(yuiScriptName);
-            return scriptDescriptor.GetScriptReference(LoadScriptMode);
+            return new YUILibraryItem(yuiScriptName).GetScriptReference(LoadScriptMode);
         }
 
         protected static string BaseCDNPath
@@ -235,11 +234,8 @@ namespace YUIAspNet.Common
                         .Replace(".", "/")
                         .Replace("yahoodomevent", "yahoo-dom-event")
                         .Append(".js")
-                        .ToString()
-                        ;
-                    filename
-                        .AppendFormat("{0}{1}", ("2.6.0/build/"), (scriptFileName)          )
-                   ;
+                        .ToString();
+                    filename.AppendFormat("{0}{1}", "2.6.0/build/", scriptFileName);
                     // For example, "2.6.0/build/tabview/tabview-min.js" is prefixed with
                     // BaseCDNPath, so that setting must end with a slash.
                     yield return new ScriptReference(filename.Insert(0, BaseCDNPath).ToString());
@@ -301,9 +297,9 @@ namespace YUIAspNet.Common
             var url = this.Page.ClientScript.GetWebResourceUrl(this.GetType(), embeddedCssUrlPath);
             // Page.Header is null without a runat="server" head element, so stylesheet
             // registration needs one.
-            foreach (Control contorol in this.Page.Header.Controls)
+            foreach (Control control in this.Page.Header.Controls)
             {
-                if (contorol is HtmlLink &&  ((HtmlLink)contorol).Href == url )
+                if (control is HtmlLink && ((HtmlLink)control).Href == url)
                 {
                     return;
                 }
