@@ -9,16 +9,13 @@ namespace YUIAspNet.Website.Common
     /// </summary>
     public class BaseYUIControl : UserControl, IYUIControl
     {
-        // Fields
         protected string _controlName;
 
-        // Methods
         public BaseYUIControl(string controlName)
         {
             this._controlName = controlName;
         }
 
-        // Properties
         public virtual string ControlCode
         {
             get
@@ -41,7 +38,7 @@ namespace YUIAspNet.Website.Common
             get
             {
                 // Fixed prefix plus the name as given, e.g. "YUIAsp.Net Controls : Calendar".
-                return ("YUIAsp.Net Controls : " + this._controlName);
+                return "YUIAsp.Net Controls : " + this._controlName;
             }
         }
     }

@@ -12,10 +12,8 @@ namespace YUIAspNet.Website.Common
     /// </summary>
     public class BreadCrumb : WebControl
     {
-        // Fields
         private List<KeyValuePair<string, string>> trailList = new List<KeyValuePair<string, string>>();
 
-        // Methods
         public void AddTrail(string text, string url)
         {
             // Key holds the display text and Value the link target, as RenderTrail reads them.
@@ -25,7 +23,7 @@ namespace YUIAspNet.Website.Common
         public void RenderTrail()
         {
             // With no entries nothing is rendered at all, not even the Home link.
-            if ((this.trailList.Count != 0))
+            if (this.trailList.Count != 0)
             {
                 StringBuilder builder = new StringBuilder("<ul>");
                 builder.AppendFormat("<li class='first'><a href='{1}' title='{0}'>{0}</a>&nbsp;&nbsp;»&nbsp;&nbsp;</li>", "Home", "/");
@@ -33,7 +31,7 @@ namespace YUIAspNet.Website.Common
                 {
                     // IndexOf returns the first equal pair, so a duplicate of the last entry also
                     // renders as a link.
-                    if ((this.trailList.IndexOf(pair) == (this.trailList.Count - 1)))
+                    if (this.trailList.IndexOf(pair) == this.trailList.Count - 1)
                     {
                         // The last entry is shown bold and unlinked as the current page.
                         builder.AppendFormat("<li><span style='font-weight:bold'>{0}</span></li>", pair.Key);

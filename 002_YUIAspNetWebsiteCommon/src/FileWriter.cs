@@ -7,7 +7,6 @@ namespace YUIAspNet.Website.Common
 
     public class FileWriter
     {
-        // Methods
         public static void WriteContactMessage(string subject, string body)
         {
             WriteToFile(string.Format("{0}\n\n{1}", subject, body));

@@ -5,7 +5,6 @@ namespace YUIAspNet.Website.Common
     /// </summary>
     internal interface IYUIControl
     {
-        // Properties
         string ControlCode { get; }
 
         string PageTitle { get; }
