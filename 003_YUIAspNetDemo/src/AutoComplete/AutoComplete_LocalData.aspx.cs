@@ -14,10 +14,10 @@ namespace YUIAspNetDemo.AutoComplete
         {
             LocalDataSource source = new LocalDataSource();
             source.AddColumn("Items");
-            source.AddRow(new object[] { "test" });
-            source.AddRow(new object[] { "test 1" });
-            source.AddRow(new object[] { "test 2" });
-            source.AddRow(new object[] { "test 3" });
+            source.AddRow("test");
+            source.AddRow("test 1");
+            source.AddRow("test 2");
+            source.AddRow("test 3");
             this.autoCompleteLocal.Source = source;
         }
     }

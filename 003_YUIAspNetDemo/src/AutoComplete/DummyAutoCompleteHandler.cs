@@ -10,12 +10,12 @@ namespace YUIAspNetDemo.AutoComplete
     {
         public override LocalDataSource GetResults(string query, int maxItems, string autoCompleteCode)
         {
-            Thread.Sleep(0xbb8);
+            Thread.Sleep(3000);
             LocalDataSource source = new LocalDataSource();
             source.AddColumn("value");
             for (int i = 0; i < maxItems; i++)
             {
-                source.AddRow(new object[] { query + i });
+                source.AddRow(query + i);
             }
             return source;
         }

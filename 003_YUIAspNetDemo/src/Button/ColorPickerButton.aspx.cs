@@ -16,8 +16,8 @@ namespace YUIAspNetDemo.Button
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.cpButton.ButtonText = string.Format(CultureInfo.InvariantCulture, "<span id='myColorDisplayMenu' class='bborder' style='width:20px; line-height:20px; background-color:rgb({0},{1},{2})'>&nbsp;&nbsp;&nbsp;&nbsp;</span> <span>Choose...</span>", new object[] { this.cpButton.CurrentColorPicker.Color.R, this.cpButton.CurrentColorPicker.Color.G, this.cpButton.CurrentColorPicker.Color.B });
-            this.cpButtonSplit.ButtonText = string.Format(CultureInfo.InvariantCulture, "<span id='myColorDisplaySplit' class='bborder' style='width:20px; line-height:20px; background-color:rgb({0},{1},{2})'>&nbsp;&nbsp;&nbsp;&nbsp;</span> <span>Choose...</span>", new object[] { this.cpButtonSplit.CurrentColorPicker.Color.R, this.cpButtonSplit.CurrentColorPicker.Color.G, this.cpButtonSplit.CurrentColorPicker.Color.B });
+            this.cpButton.ButtonText = string.Format(CultureInfo.InvariantCulture, "<span id='myColorDisplayMenu' class='bborder' style='width:20px; line-height:20px; background-color:rgb({0},{1},{2})'>&nbsp;&nbsp;&nbsp;&nbsp;</span> <span>Choose...</span>", this.cpButton.CurrentColorPicker.Color.R, this.cpButton.CurrentColorPicker.Color.G, this.cpButton.CurrentColorPicker.Color.B);
+            this.cpButtonSplit.ButtonText = string.Format(CultureInfo.InvariantCulture, "<span id='myColorDisplaySplit' class='bborder' style='width:20px; line-height:20px; background-color:rgb({0},{1},{2})'>&nbsp;&nbsp;&nbsp;&nbsp;</span> <span>Choose...</span>", this.cpButtonSplit.CurrentColorPicker.Color.R, this.cpButtonSplit.CurrentColorPicker.Color.G, this.cpButtonSplit.CurrentColorPicker.Color.B);
         }
     }
 }

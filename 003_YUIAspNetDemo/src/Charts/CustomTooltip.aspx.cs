@@ -17,10 +17,10 @@ namespace YUIAspNetDemo.Charts
             source.AddColumn("revenue");
             source.AddColumn("expense");
             source.AddColumn("income");
-            source.AddRow(new object[] { 0x7d3, 500, 200, 700 });
-            source.AddRow(new object[] { 0x7d4, 800, 400, 900 });
-            source.AddRow(new object[] { 0x7d5, 950, 600, 0x7d0 });
-            source.AddRow(new object[] { 0x7d6, 0x6a4, 900, 0x8fc });
+            source.AddRow(2003, 500, 200, 700);
+            source.AddRow(2004, 800, 400, 900);
+            source.AddRow(2005, 950, 600, 2000);
+            source.AddRow(2006, 1700, 900, 2300);
             this.chart.Source = source;
             this.chart.XAxis = new NumericAxis();
         }

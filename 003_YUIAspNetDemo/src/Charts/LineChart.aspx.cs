@@ -17,10 +17,10 @@ namespace YUIAspNetDemo.Charts
             source.AddColumn("rent");
             source.AddColumn("utilities");
             source.AddColumn("other");
-            source.AddRow(new object[] { "month 1", "250", "121", "0" });
-            source.AddRow(new object[] { "month 2", "500", "132", "300" });
-            source.AddRow(new object[] { "month 3", "600", "143", "500" });
-            source.AddRow(new object[] { "month 4", "800", "154", "799" });
+            source.AddRow("month 1", "250", "121", "0");
+            source.AddRow("month 2", "500", "132", "300");
+            source.AddRow("month 3", "600", "143", "500");
+            source.AddRow("month 4", "800", "154", "799");
             this.chart.Source = source;
             YUIAspNet.LineChart chart = this.chart;
             chart.YAxis = new NumericAxis

@@ -16,10 +16,10 @@ namespace YUIAspNetDemo.DataTable
             source.AddColumn("Amount");
             source.AddColumn("PaidTo");
             source.AddColumn("Remaining");
-            source.AddRow(new object[] { new DateTime(0x7d0, 1, 1), "250", "payee.one@mail.example", 10000.3 });
-            source.AddRow(new object[] { new DateTime(0x7d0, 2, 1), "500", "payee.two@mail.example", 16000.3 });
-            source.AddRow(new object[] { new DateTime(0x7d0, 3, 1), "600", "payee.three@mail.example", 10800.23254 });
-            source.AddRow(new object[] { new DateTime(0x7d0, 4, 1), "800", "payee.four@mail.example", 10000 });
+            source.AddRow(new DateTime(2000, 1, 1), "250", "payee.one@mail.example", 10000.3);
+            source.AddRow(new DateTime(2000, 2, 1), "500", "payee.two@mail.example", 16000.3);
+            source.AddRow(new DateTime(2000, 3, 1), "600", "payee.three@mail.example", 10800.23254);
+            source.AddRow(new DateTime(2000, 4, 1), "800", "payee.four@mail.example", 10000);
             this.dt.Source = source;
             this.dt.Columns[0].TemplateFormat = new DateFormat { Format = "%m %Y" };
             this.dt.Columns[1].TemplateFormat = new CurrencyFormat { Prefix = "$", DecimalPlaces = 1 };

@@ -17,11 +17,11 @@ namespace YUIAspNetDemo.DataTable
             table.Columns.Add("col_1");
             table.Columns.Add("col_2");
             table.Columns.Add("col_3");
-            table.Rows.Add(new object[] { "val 11", "val 12", "val 13" });
-            table.Rows.Add(new object[] { "val 21", "val 22", "val 23" });
-            table.Rows.Add(new object[] { "val 31", "val 32", "val 33" });
-            table.Rows.Add(new object[] { "val 41", "val 42", "val 43" });
-            table.Rows.Add(new object[] { "val 51", "val 52", "val 53" });
+            table.Rows.Add("val 11", "val 12", "val 13");
+            table.Rows.Add("val 21", "val 22", "val 23");
+            table.Rows.Add("val 31", "val 32", "val 33");
+            table.Rows.Add("val 41", "val 42", "val 43");
+            table.Rows.Add("val 51", "val 52", "val 53");
             this.grid.DataSource = table;
             this.grid.DataBind();
             this.dt.Columns = new System.Collections.Generic.List<DataTableColumn>();

@@ -23,7 +23,7 @@ namespace YUIAspNetDemo.SimpleDialog
 
         private void btnPost_Click(object sender, ButtonEventArgs e)
         {
-            Thread.Sleep(0x7d0);
+            Thread.Sleep(2000);
             this.lbl.Text = DateTime.Now.ToLongTimeString();
         }
     }
