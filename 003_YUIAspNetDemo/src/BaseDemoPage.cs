@@ -1,9 +1,7 @@
 namespace YUIAspNetDemo
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Web;
-    using System.Web.Configuration;
     using System.Web.UI;
     using YUIAspNet;
 

@@ -1,8 +1,6 @@
 namespace YUIAspNetDemo.AutoComplete
 {
     using System;
-    using System.Runtime.CompilerServices;
-    using System.Web.Configuration;
     using System.Web.UI;
     using YUIAspNet;
 

@@ -1,8 +1,6 @@
 namespace YUIAspNetDemo.Button
 {
     using System;
-    using System.Runtime.CompilerServices;
-    using System.Web.Configuration;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using YUIAspNet;

@@ -3,8 +3,6 @@ namespace YUIAspNetDemo.Button
     using System;
     using System.Drawing;
     using System.Globalization;
-    using System.Runtime.CompilerServices;
-    using System.Web.Configuration;
     using System.Web.UI;
     using YUIAspNet;
     using YUIAspNetDemo.Button.UserControls;

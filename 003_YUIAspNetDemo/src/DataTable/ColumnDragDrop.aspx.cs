@@ -1,7 +1,6 @@
 namespace YUIAspNetDemo.DataTable
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Web.UI;
     using YUIAspNet;
 

@@ -1,9 +1,7 @@
 namespace YUIAspNetDemo.SimpleDialog
 {
     using System;
-    using System.Runtime.CompilerServices;
     using System.Threading;
-    using System.Web.Configuration;
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using YUIAspNet;
