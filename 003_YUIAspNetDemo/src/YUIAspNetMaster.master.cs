@@ -56,7 +56,7 @@ namespace YUIAspNetDemo
             {
                 // Whitespace and comment nodes are skipped.
                 if (!(n is XmlElement)) continue;
-                XmlElement categNode = ((XmlElement) n);
+                XmlElement categNode = (XmlElement) n;
 
                 TreeNode nodesub = new TreeNode();
 
@@ -67,12 +67,10 @@ namespace YUIAspNetDemo
                 nodesub.Text = categNode.Attributes["title"].Value;
                 nodesub.Nodes = new List<TreeNode>();
 
-                var collection = categNode.ChildNodes;
-
-                foreach (XmlNode childNode in collection)
+                foreach (XmlNode childNode in categNode.ChildNodes)
                 {
                     if (!(childNode is XmlElement)) continue;
-                    XmlElement element = ((XmlElement) childNode);
+                    XmlElement element = (XmlElement) childNode;
                     TreeNode noderight = new TreeNode();
 
                     noderight.IsLeaf = true;

@@ -10,7 +10,7 @@ namespace YUIAspNetDemo.Calendar
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            this.Calendar1.SelectedDate = new DateTime?(DateTime.Now);
+            this.Calendar1.SelectedDate = DateTime.Now;
         }
     }
 }

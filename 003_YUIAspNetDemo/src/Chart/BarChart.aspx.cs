@@ -20,8 +20,7 @@ namespace YUIAspNetDemo.Chart
             source.AddRow(2005, 950, 600, 2000);
             source.AddRow(2006, 1700, 900, 2300);
             this.chart.Source = source;
-            YUIAspNet.BarChart chart = this.chart;
-            chart.XAxis = new NumericAxis
+            this.chart.XAxis = new NumericAxis
             {
                 Format = "EUR {0}"
             };

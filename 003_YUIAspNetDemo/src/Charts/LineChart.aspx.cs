@@ -20,8 +20,7 @@ namespace YUIAspNetDemo.Charts
             source.AddRow("month 3", "600", "143", "500");
             source.AddRow("month 4", "800", "154", "799");
             this.chart.Source = source;
-            YUIAspNet.LineChart chart = this.chart;
-            chart.YAxis = new NumericAxis
+            this.chart.YAxis = new NumericAxis
             {
                 Maximum = 1000f,
                 Minimum = 100f,

@@ -25,27 +25,21 @@ namespace YUIAspNetDemo.DataTable
             this.grid.DataBind();
             this.dt.Columns = new System.Collections.Generic.List<DataTableColumn>();
             this.dt.DraggableColumns = true;
-            System.Collections.Generic.List<DataTableColumn> columns = this.dt.Columns;
-            DataTableColumn item = new DataTableColumn {
+            this.dt.Columns.Add(new DataTableColumn {
                 Key = "col_1",
                 Resizeable = true,
                 Sortable = true
-            };
-            columns.Add(item);
-            System.Collections.Generic.List<DataTableColumn> list2 = this.dt.Columns;
-            DataTableColumn column2 = new DataTableColumn {
+            });
+            this.dt.Columns.Add(new DataTableColumn {
                 Key = "col_2",
                 Resizeable = true,
                 Sortable = true
-            };
-            list2.Add(column2);
-            System.Collections.Generic.List<DataTableColumn> list3 = this.dt.Columns;
-            DataTableColumn column3 = new DataTableColumn {
+            });
+            this.dt.Columns.Add(new DataTableColumn {
                 Key = "col_3",
                 Resizeable = true,
                 Sortable = true
-            };
-            list3.Add(column3);
+            });
         }
     }
 }

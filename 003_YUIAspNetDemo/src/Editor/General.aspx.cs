@@ -13,7 +13,7 @@ namespace YUIAspNetDemo.Editor
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!base.IsPostBack)
+            if (!IsPostBack)
             {
                 this.editor.HTML = "Welcome to the\n\n\n\t\t <a href='http://www.controls-site.example/free-aspnet-controls/editor/details.aspx'>YUIAspNet Editor</a>. Feel free to change this text!";
             }
