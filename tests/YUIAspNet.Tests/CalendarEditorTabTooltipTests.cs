@@ -25,7 +25,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task C1_TodayIsSelected()
+    public async Task TodayIsSelected()
     {
         var (page, errors) = await site.OpenAsync("Calendar/WebForm1.aspx");
         Assert.Equal(new[] { Today.Day + "" }, await Texts(page, "td.today.selected"));
@@ -33,7 +33,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task C2_RangeSelectableSeveralPicked()
+    public async Task RangeSelectableSeveralPicked()
     {
         var (page, errors) = await site.OpenAsync("Calendar/MultipleSelection.aspx");
         var days = Enumerable.Range(-4, 9).Select(i => Today.AddDays(i)).Where(d => d.Month == Today.Month).Select(d => d.Day + "");
@@ -46,7 +46,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task C3_NamesInThePageCulture()
+    public async Task NamesInThePageCulture()
     {
         var (page, errors) = await site.OpenAsync("Calendar/Localization.aspx");
         Assert.Contains(new CultureInfo("fr-FR").DateTimeFormat.GetMonthName(Today.Month), await page.InnerTextAsync(".calheader"));
@@ -55,7 +55,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task C4_PickedDateIsSelectedAfterPostbacks()
+    public async Task PickedDateIsSelectedAfterPostbacks()
     {
         var (page, errors) = await site.OpenAsync("Calendar/WebForm1.aspx");
         var day = Today.Day == 1 ? "2" : "1";
@@ -67,7 +67,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task E1_EditedHtmlReachesTheLabel()
+    public async Task EditedHtmlReachesTheLabel()
     {
         var (page, errors) = await site.OpenAsync("Editor/General.aspx");
         var body = page.FrameLocator("iframe.yui-editor-editable").Locator("body");
@@ -81,7 +81,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task G1_TabHoldsUserControlShowingServerTime()
+    public async Task TabHoldsUserControlShowingServerTime()
     {
         var (page, errors) = await site.OpenAsync("TabView/default.aspx");
         await page.ClickAsync(".yui-nav >> text=About");
@@ -93,7 +93,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task P1_TooltipOverPanelImageTextBox()
+    public async Task TooltipOverPanelImageTextBox()
     {
         var (page, errors) = await site.OpenAsync("Tooltip/default.aspx");
         foreach (var id in new[] { "pnl", "img1", "tb1" })
@@ -102,7 +102,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task P2_K1_ScriptTooltipAndLogger()
+    public async Task ScriptTooltipAndLogger()
     {
         var (page, errors) = await site.OpenAsync("Tooltip/ClientSide.aspx");
         Assert.Equal(1, await page.Locator(".yui-log-bd >> text=Tooltip set up by script").CountAsync());
@@ -122,7 +122,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task P3_EachTargetShowsItsOwnText()
+    public async Task EachTargetShowsItsOwnText()
     {
         var (page, errors) = await site.OpenAsync("Tooltip/DifferentTextSameTooltip.aspx");
         Assert.Equal("The first link's own text", await Hover(page, "#first"));
@@ -131,7 +131,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task P4_TooltipWearsItsOwnSkin()
+    public async Task TooltipWearsItsOwnSkin()
     {
         var (page, errors) = await site.OpenAsync("Tooltip/Skinning.aspx");
         Assert.StartsWith("A tooltip with", await Hover(page, P + "img1"));
@@ -140,7 +140,7 @@ public class CalendarEditorTabTooltipTests(Site site)
     }
 
     [Fact]
-    public async Task S6_LinksControlAndFileWriter()
+    public async Task LinksControlAndFileWriter()
     {
         var (page, errors) = await site.OpenAsync("WebsiteCommon.aspx");
         Assert.Equal(new[] { "Download Calendar as part of YUIAsp.Net controls", "Documentation", "Live demo", "Details" }, await Texts(page, "li a"));
