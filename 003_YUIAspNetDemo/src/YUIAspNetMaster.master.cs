@@ -58,38 +58,38 @@ namespace YUIAspNetDemo
                 if (!(n is XmlElement)) continue;
                 XmlElement categNode = (XmlElement) n;
 
-                TreeNode nodesub = new TreeNode();
+                TreeNode categoryTreeNode = new TreeNode();
 
                 // A category starts expanded when its title matches a path segment of the current
                 // URL.
-                nodesub.Expanded = GetExpandState(categNode.Attributes["title"].Value);
+                categoryTreeNode.Expanded = GetExpandState(categNode.Attributes["title"].Value);
 
-                nodesub.Text = categNode.Attributes["title"].Value;
-                nodesub.Nodes = new List<TreeNode>();
+                categoryTreeNode.Text = categNode.Attributes["title"].Value;
+                categoryTreeNode.Nodes = new List<TreeNode>();
 
                 foreach (XmlNode childNode in categNode.ChildNodes)
                 {
                     if (!(childNode is XmlElement)) continue;
                     XmlElement element = (XmlElement) childNode;
-                    TreeNode noderight = new TreeNode();
+                    TreeNode pageTreeNode = new TreeNode();
 
-                    noderight.IsLeaf = true;
-                    noderight.Text = element.Attributes["title"].Value;
+                    pageTreeNode.IsLeaf = true;
+                    pageTreeNode.Text = element.Attributes["title"].Value;
                     // Each leaf page node needs title, description and url attributes; a missing
                     // one throws a NullReferenceException.
-                    noderight.Tooltip = element.Attributes["description"].Value;
+                    pageTreeNode.Tooltip = element.Attributes["description"].Value;
                     // The app-relative url is turned into a root-relative one, for example
                     // "~/Demo/Slider.aspx" becomes "/Demo/Slider.aspx" when the application is at
                     // the site root.
-                    noderight.NavigateUrl = new Uri(VirtualPathUtility.ToAbsolute(element.Attributes["url"].Value),
-                                                    UriKind.Relative);
+                    pageTreeNode.NavigateUrl = new Uri(VirtualPathUtility.ToAbsolute(element.Attributes["url"].Value),
+                                                       UriKind.Relative);
 
                     //Set as selected if equal with url;
-                    if (Request.Url.AbsolutePath == noderight.NavigateUrl.OriginalString) pagename = noderight.Text;
+                    if (Request.Url.AbsolutePath == pageTreeNode.NavigateUrl.OriginalString) pagename = pageTreeNode.Text;
 
-                    nodesub.Nodes.Add(noderight);
+                    categoryTreeNode.Nodes.Add(pageTreeNode);
                 }
-                treeControls.Nodes.Add(nodesub);
+                treeControls.Nodes.Add(categoryTreeNode);
             }
         }
 
